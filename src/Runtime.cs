@@ -6,10 +6,12 @@ namespace Field
 	{
 		private static Encoding _enc;
 		public static char JsonSeparator => '/';
-		/// <summary>
-		/// Stays null until Init runs, and nothing shown calls Init.
-		/// </summary>
 		public static Encoding DataEncoding => _enc;
+
+		static Runtime()
+		{
+			new Runtime().Init();
+		}
 	
 		private void Init()
 		{

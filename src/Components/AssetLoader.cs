@@ -1,26 +1,44 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
+using Field.Components.JSON;
 
 namespace Field.Components
 {
 	public struct AssetLoader
 	{
+		private string _path;
+		private JsonReader _reader;
+
 		public AssetLoader(string nVal)
 		{
-			
+			_path = nVal;
+			_reader = null;
 		}
 		
 		public bool LoadAssets(byte[] nData)
 		{
-			return false;
+			try
+			{
+				_reader = new JsonReader(Runtime.DataEncoding.GetString(nData));
+				return true;
+			}
+			catch(Newtonsoft.Json.JsonException)
+			{
+				return false;
+			}
 		}
 		
 		public void Apply(ref IEnumerable<Form> nForms)
 		{
 			foreach(Form i in nForms)
 			{
+				Control c = i;
+				Apply(ref c);
 			}
 			// Forces a full garbage collection after every call, even when the sequence is empty.
 			GC.Collect();
@@ -38,6 +56,13 @@ namespace Field.Components
 		
 		public void Apply(ref Control nCont)
 		{
+			PropertyDescriptorCollection props = TypeDescriptor.GetProperties(nCont);
+			foreach(JsonNode i in _reader.GetByPath(_path + Runtime.JsonSeparator + nCont.Name)?.Value as IEnumerable<JsonNode> ?? new JsonNode[0])
+			{
+				props[i.Name]?.SetValue(nCont, props[i.Name].Converter.ConvertFromInvariantString(Convert.ToString(i.Value, CultureInfo.InvariantCulture)));
+			}
+			IEnumerable<Control> children = nCont.Controls.Cast<Control>();
+			Apply(ref children);
 		}
 	}
 }

@@ -3,10 +3,10 @@ namespace Field.Components.JSON
 	public class JsonNode
 	{
 		/// <summary>
-		/// Throws NullReferenceException while Value is null; true for arrays and generic List
+		/// False while Value is null; true for arrays and generic List
 		/// instances.
 		/// </summary>
-		public bool IsList => (Value.GetType().IsGenericType && Value.GetType().GetGenericTypeDefinition().IsAssignableFrom(typeof(System.Collections.Generic.List<>))) || Value.GetType().IsArray;
+		public bool IsList => Value != null && ((Value.GetType().IsGenericType && Value.GetType().GetGenericTypeDefinition().IsAssignableFrom(typeof(System.Collections.Generic.List<>))) || Value.GetType().IsArray);
 		
 		public object Value;
 		public int StreamCode = 0;

@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-
 
 namespace Field.Components.JSON
 {
-    public class JsonReader
-    {
+	public class JsonReader
+	{
 		private JsonNode _root = new JsonNode();
 
 		public JsonReader(string nJson)
@@ -75,5 +73,5 @@ namespace Field.Components.JSON
 		{
 			return Walk(_root, "", nMode).Select(i => i.Node).Where(i => Equals(i.Value, nValue) || nValue is string && Same(i.Value as string, (string)nValue, nMode)).ToArray();
 		}
-    }
+	}
 }

@@ -13,9 +13,9 @@ namespace Field.Components
 		private string _path;
 		private JsonReader _reader;
 
-		public AssetLoader(string nVal)
+		public AssetLoader(string nPath)
 		{
-			_path = nVal;
+			_path = nPath;
 			_reader = null;
 		}
 		

@@ -71,7 +71,7 @@ namespace Field.Components.JSON
 		
 		public JsonNode[] GetByValue(object nValue, SearchMode nMode)
 		{
-			return Walk(_root, "", nMode).Select(i => i.Node).Where(i => Equals(i.Value, nValue) || nValue is string && Same(i.Value as string, (string)nValue, nMode)).ToArray();
+			return Walk(_root, "", nMode).Select(i => i.Node).Where(i => Equals(i.Value, nValue) || nValue is string s && Same(i.Value as string, s, nMode)).ToArray();
 		}
 	}
 }
